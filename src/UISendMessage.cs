@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class UISendMessage : MonoBehaviour {
+
+	public GameObject target;
+	public string targetName;
+	public string message;
+	public bool isPress;
+	public bool isSetActiveFalse;
+
+	private void OnPress (bool isDown) {
+
+		// isPress picks the event: true sends the message on press, false on release.
+		if (isDown == isPress) {
+			SendMessageToTarget();
+		}
+		// This runs on the first press event, whatever isPress is set to.
+		if (isSetActiveFalse) {
+			gameObject.SetActive (false);
+		}
+	}
+
+	void SendMessageToTarget (){
+		if(target != null){
+			target.SendMessage (message);
+		} else {
+			// Without target, an object named targetName must exist, or this throws.
+			GameObject.Find (targetName).SendMessage(message);
+		}
+	}
+}
