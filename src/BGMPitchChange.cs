@@ -1,5 +1,11 @@
 using UnityEngine;
 
+public enum plusFlag
+{
+	plus,
+	minus,
+}
+
 /// <summary>
 /// After delayTime, steps the pitch by plusPitch every 0.1 s until it reaches newPitch.
 /// </summary>

@@ -13,10 +13,10 @@ public class UISendMessage : MonoBehaviour {
 		// isPress picks the event: true sends the message on press, false on release.
 		if (isDown == isPress) {
 			SendMessageToTarget();
-		}
-		// This runs on the first press event, whatever isPress is set to.
-		if (isSetActiveFalse) {
-			gameObject.SetActive (false);
+			// The sender hides itself once the message is sent.
+			if (isSetActiveFalse) {
+				gameObject.SetActive (false);
+			}
 		}
 	}
 

@@ -28,12 +28,12 @@ public class ZukanListSet : MonoBehaviour {
 		spriteObj.spriteName = status.spriteName + (flag+1).ToString("00");
 		numName.text = (flag+1).ToString("00");
 		
-		// isOpenOk is only ever set to true, so a reused row stays openable once owned.
 		if(isGet > 0){
 			spriteObj.color = Color.white;
 			isOpenOk = true;
 		}else{
 			spriteObj.color = notHaveColor;
+			isOpenOk = false;
 		}
 		
 		gameObject.name="ListObj" + flag.ToString("00");
