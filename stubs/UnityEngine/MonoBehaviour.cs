@@ -127,9 +127,7 @@ namespace UnityEngine {
 			foreach (MonoBehaviour m in Scripts()) m.Tick(false);
 			Send("OnGUI");
 			foreach (MonoBehaviour m in Scripts()) m.Tick(true);
-			foreach (Animation a in GameObject.all.Where(g => g.live).SelectMany(g => g.components.OfType<Animation>()).ToArray()) {
-				a.Advance(seconds);
-			}
+			foreach (Animation a in Live<Animation>()) a.Advance(seconds);
 			Input.EndFrame();
 		}
 
@@ -152,8 +150,13 @@ namespace UnityEngine {
 			now = 0;
 		}
 
+		/// <summary>The components of type T on objects active in the hierarchy.</summary>
+		static T[] Live<T>() {
+			return GameObject.all.Where(g => g.live).SelectMany(g => g.components.OfType<T>()).ToArray();
+		}
+
 		static MonoBehaviour[] Scripts() {
-			return GameObject.all.Where(g => g.live).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToArray();
+			return Live<MonoBehaviour>();
 		}
 
 		static IEnumerable<MonoBehaviour> Running() {
