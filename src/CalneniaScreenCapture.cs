@@ -15,7 +15,7 @@ public class calneniaScreenCapture : MonoBehaviour {
 		if(Input.GetKeyUp(KeyCode.C)){
 			// captureSize is the supersize factor: 2 doubles the width and height of the saved
 			// image.
-			Application.CaptureScreenshot( Time.deltaTime.ToString() + ".png", captureSize);
+			Application.CaptureScreenshot( System.DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".png", captureSize);
 		}
 	}
 }

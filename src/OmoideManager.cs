@@ -106,7 +106,9 @@ public class OmoideManager : MonoBehaviour {
 		PlayerPrefs.SetInt("admobInters", PlayerPrefs.GetInt("admobInters",0) + 1);
 		if(3 <= PlayerPrefs.GetInt("admobInters",0)){
 			PlayerPrefs.SetInt("admobInters",0);
-			admob.ShowInterstitial();
+			if(admob != null){
+				admob.ShowInterstitial();
+			}
 		}
 	}	
 	

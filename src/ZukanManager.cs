@@ -96,7 +96,9 @@ public class ZukanManager : MonoBehaviour {
 		PlayerPrefs.SetInt("admobInters", PlayerPrefs.GetInt("admobInters",0) + 1);
 		if(3 <= PlayerPrefs.GetInt("admobInters",0)){
 			PlayerPrefs.SetInt("admobInters",0);
-			admob.ShowInterstitial();
+			if(admob != null){
+				admob.ShowInterstitial();
+			}
 		}
 	}	
 	

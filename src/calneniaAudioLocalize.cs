@@ -9,9 +9,11 @@ public class calneniaAudioLocalize : MonoBehaviour {
 	void Start (){		
 		language =  UnityEngine.Application.systemLanguage.ToString();
 		// The Android locale overrides the Unity language, so this runs only on Android.
-		AndroidJavaObject l  =(new AndroidJavaClass("java/util/Locale"))
-                     .CallStatic<AndroidJavaObject>("getDefault");
-    	language = l.Call<string>("getLanguage");
+		if(UnityEngine.Application.platform == RuntimePlatform.Android){
+			AndroidJavaObject l  =(new AndroidJavaClass("java/util/Locale"))
+	                     .CallStatic<AndroidJavaObject>("getDefault");
+	    	language = l.Call<string>("getLanguage");
+		}
 		// "ja" is mapped to "Japanese" so the test below has a single form to compare.
 		if(language == "ja"){
 			language = "Japanese";

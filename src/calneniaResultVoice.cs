@@ -13,9 +13,11 @@ public class calneniaResultVoice : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		language = Application.systemLanguage.ToString();
-		AndroidJavaClass localeClass = new AndroidJavaClass("java/util/Locale");
-		AndroidJavaObject loc = localeClass.CallStatic<AndroidJavaObject>("getDefault");
-		language = loc.Call<string>("getLanguage");
+		if (Application.platform == RuntimePlatform.Android) {
+			AndroidJavaClass localeClass = new AndroidJavaClass("java/util/Locale");
+			AndroidJavaObject loc = localeClass.CallStatic<AndroidJavaObject>("getDefault");
+			language = loc.Call<string>("getLanguage");
+		}
 		// Android reports the two-letter code "ja". It is mapped to the name that systemLanguage
 		// uses, so every later check compares against "Japanese".
 		if (language == "ja") {

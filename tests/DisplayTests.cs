@@ -86,7 +86,7 @@ public class DisplayTests : Host {
 
 			Input.ReleaseKey(KeyCode.C);
 			Engine.Step(0.25f);
-			byte[] png = File.ReadAllBytes(Path.Combine(folder, "0.25.png"));
+			byte[] png = File.ReadAllBytes(Assert.Single(Directory.GetFiles(folder, DateTime.Now.Year + "*.png")));
 			Assert.Equal(Screen.width * 2, png[16] << 24 | png[17] << 16 | png[18] << 8 | png[19]);
 			Assert.Equal(Screen.height * 2, png[20] << 24 | png[21] << 16 | png[22] << 8 | png[23]);
 		} finally {

@@ -19,10 +19,10 @@ public class GalleryTests : Host {
 		return status;
 	}
 
-	ZukanManager BuildGallery(ZukanStatus status) {
+	ZukanManager BuildGallery(ZukanStatus status, bool ads = true) {
 		ZukanManager manager = null;
 		Engine.Load(() => {
-			Add<CalneniaAdmob>("admob");
+			if (ads) Add<CalneniaAdmob>("admob");
 			GameObject row = Asset("ListObj");
 			GameObject icon = new GameObject("icon");
 			icon.transform.parent = row.transform;
@@ -94,7 +94,8 @@ public class GalleryTests : Host {
 	[Fact]
 	public void ARowNoLongerOwnedDoesNotOpen() {
 		PlayerPrefs.SetInt("zukanOk01", 1);
-		ZukanManager manager = BuildGallery(Status());
+		ZukanManager manager = BuildGallery(Status(), false);
+		for (int i = 0; i < 3; i++) manager.ZukanClose();
 		PlayerPrefs.SetInt("zukanOk01", 0);
 		manager.ZukanReset();
 		Assert.Equal("00%", manager.compLabel.text);
@@ -128,6 +129,7 @@ public class GalleryTests : Host {
 			Assert.Equal(status.OmoideTitle[i], title.text);
 			Assert.Equal(i == 1 ? Grey : Color.white, title.color);
 		}
+		for (int i = 0; i < 3; i++) manager.ZukanClose();
 	}
 
 	[Fact]

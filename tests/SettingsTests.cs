@@ -124,6 +124,16 @@ public class SettingsTests : Host {
 	}
 
 	[Fact]
+	public void OffAndroidTheSystemLanguagePicksTheVoice() {
+		Application.platform = RuntimePlatform.IPhonePlayer;
+		SystemLanguage("ja-JP");
+		Language scene = BuildLanguageScene(false);
+		Assert.True(scene.audio.audioJPN.activeSelf);
+		Assert.True(scene.result.kekkaVoice.activeSelf);
+		Assert.Equal(0, PlayerPrefs.GetInt("calneniaNewRecord", 1));
+	}
+
+	[Fact]
 	public void EnglishModeForcesEnglishOnAJapaneseSystem() {
 		SystemLanguage("ja-JP");
 		Language scene = BuildLanguageScene(true);

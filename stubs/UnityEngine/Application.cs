@@ -14,6 +14,8 @@ namespace UnityEngine {
 		public static string loadedLevelName;
 		public static string openedURL;
 		public static int targetFrameRate = -1;
+		/// <summary>The host picks it; Java classes answer only on Android.</summary>
+		public static RuntimePlatform platform = RuntimePlatform.Android;
 		public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 
 		/// <summary>Follows the machine's UI culture.</summary>
@@ -187,7 +189,9 @@ namespace UnityEngine {
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject {
-		public AndroidJavaClass(string className) { }
+		public AndroidJavaClass(string className) {
+			if (Application.platform != RuntimePlatform.Android) throw new Exception("AndroidJavaClass: there is no Java off Android");
+		}
 	}
 
 	/// <summary>Game Center is a sign-in service, and there is none here: sign-in is refused.</summary>

@@ -147,6 +147,7 @@ namespace UnityEngine {
 			foreach (GameObject go in GameObject.all.ToArray()) go.Destroy();
 			PlayerPrefs.DeleteAll();
 			Application.loadedLevelName = Application.openedURL = null;
+			Application.platform = RuntimePlatform.Android;
 			now = 0;
 		}
 

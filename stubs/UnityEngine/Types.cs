@@ -43,6 +43,8 @@ namespace UnityEngine {
 
 	public enum SystemLanguage { English, Japanese, Unknown }
 
+	public enum RuntimePlatform { Android, IPhonePlayer }
+
 	public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
 	public class HeaderAttribute : Attribute {
