@@ -7,7 +7,7 @@ public class UILabelPrefs : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		label = gameObject.GetComponent("UILabel") as UILabel;
+		label = gameObject.GetComponent<UILabel>();
 		Reset ();
 	}
 	

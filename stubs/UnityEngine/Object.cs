@@ -100,10 +100,6 @@ namespace UnityEngine {
 			return components.OfType<T>().FirstOrDefault();
 		}
 
-		public Component GetComponent(string type) {
-			return components.FirstOrDefault(c => c.GetType().Name == type);
-		}
-
 		public void SetActive(bool value) {
 			active = value;
 			Refresh();
@@ -170,7 +166,6 @@ namespace UnityEngine {
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 
 		internal virtual void Activate(bool on) { }
 
