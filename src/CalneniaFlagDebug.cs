@@ -24,8 +24,7 @@ public class CalneniaFlagDebug : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(0, y/2, x/3, 100), "FULL OPEN")){
 				
-				int[] newList = null;
-				newList = new int[20];
+				int[] newList = new int[20];
 
 				// Reuses a saved level order, or writes the identity order 0 to 19 and marks it
 				// created.

@@ -54,7 +54,7 @@ public class UIButtonNativePopup : MonoBehaviour {
 	
 	
 	void ShowPopup () {
-		AndroidMessage m =  AndroidMessage.Create(titleText, messageText);
+		AndroidMessage.Create(titleText, messageText);
 
 	}
 

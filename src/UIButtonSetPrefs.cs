@@ -34,19 +34,15 @@ public class UIButtonSetPrefs : MonoBehaviour {
 	
 	private void SetPref () {
 		if (formatName == FormatName.Int) {
-			int prefInt = 0;
 			// Text that fails to parse is ignored, and the stored value stays as it was.
 			try{
-				prefInt = int.Parse (pref);
-				PlayerPrefs.SetInt (prefName, prefInt);
+				PlayerPrefs.SetInt (prefName, int.Parse (pref));
 			}catch{
 				
 			}
 		} else if (formatName == FormatName.Float) {
-			float prefFloat = 0f;
 			try{
-				prefFloat = float.Parse (pref);
-				PlayerPrefs.SetFloat (prefName, prefFloat);
+				PlayerPrefs.SetFloat (prefName, float.Parse (pref));
 			}catch{
 				
 			}
