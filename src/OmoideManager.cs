@@ -18,7 +18,7 @@ public class OmoideManager : MonoBehaviour {
 	
 	private UIGrid gridObj;
 	
-	private OmoideListSet[] sweetsList;
+	private OmoideListSet[] listSets;
 	
 	private bool isCreated;
 	
@@ -26,13 +26,13 @@ public class OmoideManager : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		GameObject DataController = GameObject.Find("admob");
-		if(DataController != null){
-			admob = DataController.GetComponent<CalneniaAdmob>();
+		GameObject admobObj = GameObject.Find("admob");
+		if(admobObj != null){
+			admob = admobObj.GetComponent<CalneniaAdmob>();
 		}
 		maxLevel = status.OmoideTitle.Length;
 		gridObj = listRootObj.GetComponent<UIGrid>();
-		sweetsList = new OmoideListSet[maxLevel];
+		listSets = new OmoideListSet[maxLevel];
 		// Entry 00 is always marked owned, so the first diary is unlocked and the gauge never
 		// starts at zero.
 		PlayerPrefs.SetInt(status.isHaveFlagNameDiary+"00",1);
@@ -58,7 +58,7 @@ public class OmoideManager : MonoBehaviour {
 		if(isCreated){
 			Debug.Log("OmoideManager:ZukanReset");
 			for(int i = 0;i < maxLevel;i++){
-				sweetsList[i].ResetListObj(i);
+				listSets[i].ResetListObj(i);
 			}
 			SetCompleteGauge();
 		}
@@ -73,8 +73,8 @@ public class OmoideManager : MonoBehaviour {
 		Debug.Log("OmoideManager:ZukanCreate" + maxLevel.ToString());
 		for(int i = 0;i < maxLevel;i++){
 			GameObject t=NGUITools.AddChild(listRootObj,listObj);
-			sweetsList[i] = t.GetComponent<OmoideListSet>();
-			sweetsList[i].ResetListObj(i);
+			listSets[i] = t.GetComponent<OmoideListSet>();
+			listSets[i].ResetListObj(i);
 		}
 		// Enabling the grid lays out the rows that were just added.
 		gridObj.enabled = true;

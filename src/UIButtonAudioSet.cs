@@ -6,7 +6,7 @@ public class UIButtonAudioSet : MonoBehaviour {
 	public string ngSpriteName;
 
 	public UISprite buttonSprite;
-	private CalneniaVolumeManager notification;
+	private CalneniaVolumeManager volumeManager;
 
 	// Use this for initialization
 	void Start () {
@@ -14,7 +14,7 @@ public class UIButtonAudioSet : MonoBehaviour {
 		// editor name.
 		GameObject volume = GameObject.Find("CalneniaVolumeManager");
 		if(volume != null){
-			notification = volume.GetComponent<CalneniaVolumeManager>();
+			volumeManager = volume.GetComponent<CalneniaVolumeManager>();
 		}
 		SetSprite();
 	}
@@ -28,20 +28,20 @@ public class UIButtonAudioSet : MonoBehaviour {
 	/// Flips the sound flag, then redraws the sprite from the state the manager reports.
 	/// </summary>
 	private void ChangeFlag(){
-		if (null != notification) {
-			if (notification.GetSoundOk ()) {
-				notification.SetSoundFlag (false);
+		if (null != volumeManager) {
+			if (volumeManager.GetSoundOk ()) {
+				volumeManager.SetSoundFlag (false);
 				SetSprite();
 			} else {
-				notification.SetSoundFlag (true);
+				volumeManager.SetSoundFlag (true);
 				SetSprite();
 			}
 		}
 	}
 
 	private void SetSprite(){
-		if (null != notification) {
-			if (notification.GetSoundOk ()) {
+		if (null != volumeManager) {
+			if (volumeManager.GetSoundOk ()) {
 				buttonSprite.spriteName = okSpriteName;
 			} else {
 				buttonSprite.spriteName = ngSpriteName;

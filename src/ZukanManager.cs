@@ -18,7 +18,7 @@ public class ZukanManager : MonoBehaviour {
 	
 	private UIGrid gridObj;
 	
-	private ZukanListSet[] sweetsList;
+	private ZukanListSet[] listSets;
 	
 	private bool isCreated;
 	
@@ -26,13 +26,13 @@ public class ZukanManager : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		GameObject DataController = GameObject.Find("admob");
-		if(DataController != null){
-			admob = DataController.GetComponent<CalneniaAdmob>();
+		GameObject admobObj = GameObject.Find("admob");
+		if(admobObj != null){
+			admob = admobObj.GetComponent<CalneniaAdmob>();
 		}
 		maxLevel = status.zukanStatus.Length;
 		gridObj = listRootObj.GetComponent<UIGrid>();
-		sweetsList = new ZukanListSet[maxLevel];
+		listSets = new ZukanListSet[maxLevel];
 		
 		ZukanCreate();
 		Debug.Log("ZukanManager:maxLevel:" + maxLevel.ToString("00"));
@@ -51,7 +51,7 @@ public class ZukanManager : MonoBehaviour {
 		if(isCreated){
 			Debug.Log("ZukanManager:ZukanReset");
 			for(int i = 0;i < maxLevel;i++){
-				sweetsList[i].ResetListObj(i,popupObj);
+				listSets[i].ResetListObj(i,popupObj);
 			}
 			SetCompleteGauge();
 		}
@@ -65,8 +65,8 @@ public class ZukanManager : MonoBehaviour {
 		Debug.Log("ZukanCreate" + maxLevel.ToString());
 		for(int i = 0;i < maxLevel;i++){
 			GameObject t=NGUITools.AddChild(listRootObj,listObj);
-			sweetsList[i] = t.GetComponent<ZukanListSet>();
-			sweetsList[i].ResetListObj(i,popupObj);
+			listSets[i] = t.GetComponent<ZukanListSet>();
+			listSets[i].ResetListObj(i,popupObj);
 		}
 		gridObj.enabled = true;
 		SetCompleteGauge();
